@@ -80,9 +80,9 @@ namespace DorbeBex
 			else
 			{
 				Debug.LogError("Second instance of DorbeBexs found.");
-				// Destroy takes effect at frame end, so a duplicate still runs the allocation
-				// below and creates its own child plugins under the object being destroyed.
+				// A duplicate allocates no child plugins of its own.
 				Destroy(gameObject);
+				return;
 			}
 			
 			//Allocating child plugin based on platform capabilities

@@ -1,0 +1,9 @@
+namespace DorbeBex
+{
+	/**
+	* Analytics plugin of DorbeBexs on Android.
+	**/
+	public class RRAnalyticsAndroid : RRAnalytics
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace FenmeRen
+{
+	public enum AdType
+	{
+		Banner,
+		Interstitial,
+		MediumBanner,
+	}
+}

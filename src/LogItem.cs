@@ -1,0 +1,6 @@
+/// <summary>
+/// One on-screen log line of RRDebugLog.
+/// </summary>
+public class LogItem
+{
+}
