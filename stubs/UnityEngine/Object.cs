@@ -1,6 +1,5 @@
 // Stand-in for Unity's UnityEngine.Object, Component, MonoBehaviour, ScriptableObject and
 // Transform: the object model the scripts are written against. Destroy acts at once here.
-using System;
 
 namespace UnityEngine
 {
@@ -42,11 +41,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Behaviour : Component
-	{
-	}
-
-	public class MonoBehaviour : Behaviour
+	public class MonoBehaviour : Component
 	{
 	}
 
