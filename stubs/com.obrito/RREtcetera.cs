@@ -30,16 +30,55 @@ namespace com.obrito
 			return s_instance;
 		}
 
-		public string getDeviceIMEI() { return IMEI; }
-		public bool isTabletDevice() { return Tablet; }
-		public int OSSDKVersion() { return SDKVersion; }
-		public string DeviceModel() { return Model; }
-		public string DeviceManufac() { return Manufacturer; }
-		public bool IsGoogleTV() { return GoogleTV; }
-		public int GetGLVersion() { return GLVersion; }
-		public int GetRenderTargetCount() { return RenderTargetCount; }
-		public bool IsLowMemory() { return LowMemory; }
-		public int GetMemoryClass() { return MemoryClass; }
+		public string getDeviceIMEI()
+		{
+			return IMEI;
+		}
+
+		public bool isTabletDevice()
+		{
+			return Tablet;
+		}
+
+		public int OSSDKVersion()
+		{
+			return SDKVersion;
+		}
+
+		public string DeviceModel()
+		{
+			return Model;
+		}
+
+		public string DeviceManufac()
+		{
+			return Manufacturer;
+		}
+
+		public bool IsGoogleTV()
+		{
+			return GoogleTV;
+		}
+
+		public int GetGLVersion()
+		{
+			return GLVersion;
+		}
+
+		public int GetRenderTargetCount()
+		{
+			return RenderTargetCount;
+		}
+
+		public bool IsLowMemory()
+		{
+			return LowMemory;
+		}
+
+		public int GetMemoryClass()
+		{
+			return MemoryClass;
+		}
 
 		public bool CheckApplicationPermission(string aPermission)
 		{
