@@ -59,6 +59,7 @@ public class PluginSuiteTests
 	{
 		WPADefinition wpa = JsonUtility.FromJson<WPADefinition>("{ \"smaatoPublisherID\": \"" + aPublisherID + "\", \"smaatoPlacementIDs\": [ "
 			+ "{ \"placementID\": \"AdSize_320x50\", \"width\": 320, \"height\": 50, \"adSpaceID\": 130 }, "
+			+ "{ \"placementID\": \"AdSize_Tablet_728x90\", \"width\": 728, \"height\": 90, \"adSpaceID\": 120 }, "
 			+ "{ \"placementID\": \"AdSize_SmaatoInterstitial\", \"adSpaceID\": " + aInterstitialAdSpace + " } ] }");
 		GameObject gameObject = new GameObject("Smaato");
 		FenmeRen.VelraTro adapter = gameObject.AddComponent<FenmeRen.VelraTro>();
@@ -82,6 +83,13 @@ public class PluginSuiteTests
 		Assert.True(adapter.HasInterstitialLoaded());
 		Assert.True(adapter.DisplayFullScreenAd());
 		Assert.True(adapter.IsActive(AdType.Interstitial));
+		Assert.False(adapter.HasInterstitialLoaded());
+		adapter.CloseFullScreenAd();
+		Assert.False(adapter.DisplayFullScreenAd());
+
+		adapter.RequestFullScreenAd();
+		Assert.Contains("Smaato: banner 120 of 728x90 requested.", m_host.Logged(() => adapter.ShowBannerAd()));
+		Assert.True(adapter.IsActive(AdType.Banner));
 	}
 
 	[Fact]

@@ -29,8 +29,8 @@ namespace FenmeRen
         /// </summary>
         ePlacementId currentID;
         /// <summary>
-        /// Nothing in this class assigns a placement here, so ShowBannerAd reuses currentID unless
-        /// something outside sets this.
+        /// Nothing in this class assigns a placement here, so ShowBannerAd reuses a banner
+        /// currentID, or picks one, unless something outside sets this.
         /// </summary>
         ePlacementId fallbackID;
 
@@ -87,6 +87,7 @@ namespace FenmeRen
             {
                 SmaatoBridge.RemoveMediumAd();
                 SmaatoBridge.RemoveInterstitialAd();
+                m_isInterstitialLoaded = false;
                 currentID = ePlacementId.None;
                 fallbackID = ePlacementId.None;
             }
@@ -139,8 +140,8 @@ namespace FenmeRen
         }
 
         /// <summary>
-        /// With no fallback and aSkipLBBanner false, the previous currentID is reused; if nothing
-        /// was ever set, the lookup below uses the enum's default and may throw.
+        /// With no fallback and aSkipLBBanner false, a previous banner currentID is reused; when
+        /// no banner placement is current, the leaderboard size is used.
         /// </summary>
         public void ShowBannerAd(bool aSkipLBBanner = false)
         {
@@ -149,6 +150,10 @@ namespace FenmeRen
                 if (aSkipLBBanner)
                 {
                     currentID = ePlacementId.AdSize_320x50;
+                }
+                else if (!IsActive(AdType.Banner))
+                {
+                    currentID = ePlacementId.AdSize_Tablet_728x90;
                 }
             }
             else
@@ -198,6 +203,7 @@ namespace FenmeRen
             if (HasInterstitialLoaded())
             {
                 SmaatoBridge.ShowInterstitialAd();
+                m_isInterstitialLoaded = false;
                 // Passing false shows the native close control over the interstitial; the handler
                 // above ignores false.
                 if (null != FenmeRenController.HideCloseXAMLInterstitial)
