@@ -137,37 +137,37 @@ public class RREtcetera
     
     public static long GetSystemAvailableMemory()
     {
-        if (Application.platform != RuntimePlatform.Android) return (long)0;
+        if (Application.platform != RuntimePlatform.Android) return 0;
         return _deviceInfoPlugin.Call<long>("GetSystemAvailableMemory");
     }
     
     public static int GetGLVersion()
     {
-        if (Application.platform != RuntimePlatform.Android) return (int)0;
+        if (Application.platform != RuntimePlatform.Android) return 0;
         return _deviceInfoPlugin.Call<int>("GetGLVersion");
     }
     
     public static int GetRenderTargetCount()
     {
-        if (Application.platform != RuntimePlatform.Android) return (int)0;
+        if (Application.platform != RuntimePlatform.Android) return 0;
         return _deviceInfoPlugin.Call<int>("GetRenderTargetCount");
     }
     
     public static bool IsLowMemory()
     {
-        if (Application.platform != RuntimePlatform.Android) return (bool)false;
+        if (Application.platform != RuntimePlatform.Android) return false;
         return (_deviceInfoPlugin.Call<bool>("IsLowMemory"));
     }
     
     public static int GetMemoryClass()
     {
-        if (Application.platform != RuntimePlatform.Android) return (int)0;
+        if (Application.platform != RuntimePlatform.Android) return 0;
         return _deviceInfoPlugin.Call<int>("GetMemoryClass");
     }
     
     public static bool CheckApplicationPermission(string permission)
     {
-        if (Application.platform != RuntimePlatform.Android) return (bool)false;
+        if (Application.platform != RuntimePlatform.Android) return false;
         return (_deviceInfoPlugin.Call<bool>("CheckApplicationPermission", permission));
     }
 
