@@ -67,8 +67,8 @@ public class WSADefinition : PlatformDefinition
 			Hashtable returnTable = new Hashtable();
 			// Consumers read the table by the keys "adDefinitions" and "appID"; renaming either
 			// breaks the lookup on the receiving side.
-			returnTable.Add("adDefinitions", placementDic as object);
-			returnTable.Add("appID", pubCenterAppID as object);
+			returnTable.Add("adDefinitions", placementDic);
+			returnTable.Add("appID", pubCenterAppID);
 			return returnTable;
 		}
 	}
@@ -84,9 +84,9 @@ public class WSADefinition : PlatformDefinition
 			}
 
 			Hashtable returnTable = new Hashtable();
-			returnTable.Add("adDefinitions", placementDic as object);
+			returnTable.Add("adDefinitions", placementDic);
 			// Smaato uses the key "publisherID" rather than "appID", unlike the other two tables.
-			returnTable.Add("publisherID", smaatoPublisherID as object);
+			returnTable.Add("publisherID", smaatoPublisherID);
 			return returnTable;
 		}
 	}
@@ -102,8 +102,8 @@ public class WSADefinition : PlatformDefinition
 			}
 
 			Hashtable returnTable = new Hashtable();
-			returnTable.Add("adDefinitions", placementDic as object);
-			returnTable.Add("appID", adDuplexAppID as object);
+			returnTable.Add("adDefinitions", placementDic);
+			returnTable.Add("appID", adDuplexAppID);
 			return returnTable;
 		}
 	}
